@@ -93,26 +93,25 @@ namespace AMS
         }
 
         /// <summary>
-        /// Every registered form except the source is cast to IUpdatableForm, so a registered form
-        /// lacking that interface throws here.
+        /// Every registered form except the source that implements IUpdatableForm is refreshed.
         /// </summary>
         public void RefreshData(BaseForm sourceForm)
         {
             IUpdatableForm updatableForm;
             foreach (KeyValuePair<Guid, Form> keyValue in formCollection)
             {
-                if (sourceForm.Guid != keyValue.Key)
+                updatableForm = keyValue.Value as IUpdatableForm;
+                if (sourceForm.Guid != keyValue.Key && updatableForm != null)
                 {
-                    updatableForm = (IUpdatableForm)keyValue.Value;
                     updatableForm.RefreshData();
                 }
             }
 
             foreach (KeyValuePair<Guid, Form> keyValue in singletonCollection)
             {
-                if (sourceForm.Guid != keyValue.Key)
+                updatableForm = keyValue.Value as IUpdatableForm;
+                if (sourceForm.Guid != keyValue.Key && updatableForm != null)
                 {
-                    updatableForm = (IUpdatableForm)keyValue.Value;
                     updatableForm.RefreshData();
                 }
             }
@@ -156,6 +155,8 @@ namespace AMS
         private void ShowForm(BaseForm baseForm)
         {
             baseForm.MdiParent = mdiParent;
+            // However the form is closed, it leaves both collections.
+            baseForm.FormClosed += delegate { formCollection.Remove(baseForm.Guid); singletonCollection.Remove(baseForm.Guid); };
             baseForm.Show();
             baseForm.LoadForm(this);
         }

@@ -18,7 +18,7 @@ namespace AMS.Database {
         /// </summary>
         public static List<RequestorClass> GetRequestorList() {
             try {
-                AMS.LINQ.CommonDataContext context = AMS.LINQ.Common.Requestor();
+                AMS.LINQ.RequestorTableDataContext context = AMS.LINQ.Common.Requestor();
 
                 var requestors = from r in context.Requestors
                                  orderby r.Naam ascending
@@ -52,7 +52,7 @@ namespace AMS.Database {
         /// </summary>
         public static List<AnalysisMethodUIClass> GetAvailableAnalysisMethodList() {
             try {
-                AMS.LINQ.CommonDataContext context = AMS.LINQ.Common.AnalyseMethod();
+                AMS.LINQ.AnalysisMethodTableDataContext context = AMS.LINQ.Common.AnalyseMethod();
                 var analysisMethods = from a in context.AnalysisMethods
                                       where a.Active == true
                                       orderby a.AnalysisMethodName, a.AnalysisMethodScientificVersion
@@ -75,7 +75,7 @@ namespace AMS.Database {
         /// </summary>
         public static object GetStatusList() {
             try {
-                AMS.LINQ.CommonDataContext context = AMS.LINQ.Common.Status();
+                AMS.LINQ.StatusTableDataContext context = AMS.LINQ.Common.Status();
 
                 var statussen = from s in context.Status
                                 select s;
@@ -91,7 +91,7 @@ namespace AMS.Database {
         /// </summary>
         public static object GetRequestorListFull() {
             try {
-                AMS.LINQ.CommonDataContext context = AMS.LINQ.Common.Requestor();
+                AMS.LINQ.RequestorTableDataContext context = AMS.LINQ.Common.Requestor();
 
                 var requestors = from r in context.Requestors
                                  select r;
@@ -103,7 +103,7 @@ namespace AMS.Database {
         }
 
         public static object GetAnalysisMethodGroupList() {
-            AMS.LINQ.CommonDataContext context = AMS.LINQ.Common.AnalyseMethodGroup();
+            AMS.LINQ.AnalysisMethodGroupTableDataContext context = AMS.LINQ.Common.AnalyseMethodGroup();
 
             var analyseMethodGroups = from a in context.AnalysisMethodGroups
                                       select a;
