@@ -173,8 +173,10 @@ namespace AMS
 
         private void btnNewGroup_Click(object sender, EventArgs e)
         {
-            analysisMethodGroup = new AnalysisMethodGroupClass();
+            // A bound combo box takes an item back unless the selection is cleared twice.
             cboGroup.SelectedIndex = -1;
+            cboGroup.SelectedIndex = -1;
+            analysisMethodGroup = new AnalysisMethodGroupClass();
             cboGroup.Text = string.Empty;
             cboGroup.Focus();
         }

@@ -442,7 +442,7 @@ namespace AMS
 
             if (this._requestNumber != -1)
             {
-                lstRequestors.SelectedValue = this._requestNumber;
+                lstRequestors.SelectedValue = request.Requestor;
             }
         }
 
@@ -591,6 +591,8 @@ namespace AMS
         {
             try
             {
+                request.SampleReceived = dateRequest.Value;
+                request.InstructionsReceived = dateInstructions.Value;
                 request.Save();
                 // A new request gets its number on the first Save, so the label and the title are
                 // refreshed from the request afterwards.

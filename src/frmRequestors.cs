@@ -27,8 +27,10 @@ namespace AMS {
             // columns and rows of any earlier binding.
             grdRequestors.DataSource = null;
             BindingSource bindingSource = new BindingSource();
-            grdRequestors.DataSource = bindingSource;
+            // The source is filled before it is attached, so the grid binds its columns to the
+            // requestor's properties.
             bindingSource.DataSource = DataAccess.GetRequestorListFull();
+            grdRequestors.DataSource = bindingSource;
             FormatDataGrid();
         }
 

@@ -25,7 +25,7 @@ namespace AMS
                 cboStatus.DataSource = DataAccess.GetStatusList();
                 cboStatus.DisplayMember = "Status1";
                 cboStatus.ValueMember = "StatusID";
-                cboStatus.SelectedIndex = -1;
+                btnClear_Click(sender, e);
                 Search();
             }
             catch (Exception ex)
@@ -84,6 +84,8 @@ namespace AMS
 
         private void btnClear_Click(object sender, EventArgs e)
         {
+            // A bound combo box takes its first item back unless the selection is cleared twice.
+            lstRequestors.SelectedIndex = -1;
             lstRequestors.SelectedIndex = -1;
             cboStatus.SelectedIndex = -1;
         }

@@ -31,9 +31,7 @@ namespace AMS.Business
         private int plastic = 0; // number of plastic in the request
 
         /// <summary>
-        /// Each setter overwrites this flag, and a setter given an unchanged value clears it.
-        /// Setting a changed field and then an unchanged one leaves the request looking clean, so
-        /// Save skips the update.
+        /// A setter given a changed value sets this flag; an unchanged value leaves it as it is.
         /// </summary>
         private bool isDirty;
         private bool isNew;
@@ -69,7 +67,7 @@ namespace AMS.Business
             {
                 // The value is compared as text, so "05" differs from "5" and is parsed and marked
                 // dirty.
-                if (value == paper.ToString()) { isDirty = false; return; }
+                if (value == paper.ToString()) { return; }
 
                 // An empty string means zero packages. Null is not empty, so it reaches TryParse,
                 // fails, and throws.
@@ -95,7 +93,7 @@ namespace AMS.Business
             get { return glass.ToString(); }
             set
             {
-                if (value == glass.ToString()) { isDirty = false; return; }
+                if (value == glass.ToString()) { return; }
 
                 if (value == string.Empty)
                 {
@@ -117,7 +115,7 @@ namespace AMS.Business
             get { return linnen.ToString(); }
             set
             {
-                if (value == linnen.ToString()) { isDirty = false; return; }
+                if (value == linnen.ToString()) { return; }
 
                 if (value == string.Empty)
                 {
@@ -139,7 +137,7 @@ namespace AMS.Business
             get { return plastic.ToString(); }
             set
             {
-                if (value == plastic.ToString()) { isDirty = false; return; }
+                if (value == plastic.ToString()) { return; }
 
                 if (value == string.Empty)
                 {
@@ -195,7 +193,7 @@ namespace AMS.Business
                 }
                 // Length is checked first, so an invalid value throws even when it equals the
                 // current one.
-                if (value == product) { isDirty = false; return; }
+                if (value == product) { return; }
 
                 product = value;
                 isDirty = true;
@@ -211,7 +209,7 @@ namespace AMS.Business
                 {
                     throw new Exception("Ongeldige zegelwaarde");
                 }
-                if (value == seals) { isDirty = false; return; }
+                if (value == seals) { return; }
 
                 seals = value;
                 isDirty = true;
@@ -227,7 +225,7 @@ namespace AMS.Business
                 {
                     throw new Exception("Ongeldige gewichtwaarde.");
                 }
-                if (value == weight) { isDirty = false; return; }
+                if (value == weight) { return; }
 
                 weight = value;
                 isDirty = true;
@@ -243,7 +241,7 @@ namespace AMS.Business
                 {
                     throw new Exception("Ongeldige referentiewaarde.");
                 }
-                if (value == references) { isDirty = false; return; }
+                if (value == references) { return; }
 
                 references = value;
                 isDirty = true;
@@ -259,7 +257,7 @@ namespace AMS.Business
                 {
                     throw new Exception("Ongeldige waarde.");
                 }
-                if (value == droppedOffBy) { isDirty = false; return; }
+                if (value == droppedOffBy) { return; }
 
                 droppedOffBy = value;
                 isDirty = true;
@@ -271,7 +269,7 @@ namespace AMS.Business
             get { return sampleReceived; }
             set
             {
-                if (value == sampleReceived) { isDirty = false; return; }
+                if (value == sampleReceived) { return; }
 
                 sampleReceived = value;
                 isDirty = true;
@@ -283,7 +281,7 @@ namespace AMS.Business
             get { return instructionsReceived; }
             set
             {
-                if (value == instructionsReceived) { isDirty = false; return; }
+                if (value == instructionsReceived) { return; }
                 instructionsReceived = value;
                 isDirty = true;
             }
@@ -300,10 +298,6 @@ namespace AMS.Business
             {
                 analysisMethods.Add(analysisMethodID);
                 isDirty = true;
-            }
-            else
-            {
-                isDirty = false;
             }
         }
 
