@@ -438,11 +438,13 @@ namespace AMS
 
         private void FillRequestors()
         {
+            // Rebinding the list selects its first requestor, so the request's own is kept first.
+            int requestor = request.Requestor;
             lstRequestors.RefreshData();
 
             if (this._requestNumber != -1)
             {
-                lstRequestors.SelectedValue = request.Requestor;
+                lstRequestors.SelectedValue = requestor;
             }
         }
 

@@ -143,7 +143,12 @@ namespace AMS.Tests
             field.Text = number.ToString();
             Call(form, "btnOpen_Click");
             Assert.Equal("", errors.GetError(field));
-            Assert.Equal("Mais", Get<TextBox>(Main.MdiChildren.OfType<frmRequest>().Last(f => !f.IsDisposed), "txtProduct").Text);
+            frmRequest opened = Main.MdiChildren.OfType<frmRequest>().Last(f => !f.IsDisposed);
+            Assert.Equal("Mais", Get<TextBox>(opened, "txtProduct").Text);
+
+            Manager.RefreshData(form);
+            Assert.Equal(1002, Get<RequestorListControl>(opened, "lstRequestors").SelectedValue);
+            Assert.Equal(1002, Get<RequestClass>(opened, "request").Requestor);
         }
 
         [Fact]
