@@ -75,6 +75,10 @@ namespace AMS.Tests
             Assert.True(shared.Visible);
             Assert.Equal("Tweede fout", Get<Label>(shared, "lblMessage").Text);
             shared.Close();
+            Application.OnThreadException(new InvalidOperationException("Niet opgevangen"));
+            Assert.True(shared.Visible);
+            Assert.Equal("Niet opgevangen", Get<Label>(shared, "lblMessage").Text);
+            shared.Close();
 
             Manager.ShowError(new InvalidOperationException("Fout in een scherm"));
             frmError own = Main.MdiChildren.OfType<frmError>().Single(f => f.Visible);

@@ -98,15 +98,17 @@ namespace AMS.Tests
             Type(form, "txtGlass", "2");
             CheckedListBox list = Get<CheckedListBox>(form, "chklstAvailableAnalysisMethods");
             list.SetItemChecked(list.Items.Cast<AnalysisMethodUIClass>().ToList().FindIndex(m => m.AnalysisMethodID == added), true);
-            DateTime sample = new DateTime(2026, 3, 2, 9, 30, 0);
-            Get<DateTimePicker>(form, "dateRequest").Value = sample;
             Call(form, "btnSave_Click");
 
             Assert.Equal("Haver", Scalar("SELECT Product FROM dbo.Request WHERE RequestNumber = @p0", number));
-            Assert.Equal(sample, Scalar("SELECT SampleReceived FROM dbo.Request WHERE RequestNumber = @p0", number));
             Assert.Equal(7, Scalar("SELECT Amount FROM dbo.Packaging WHERE RequestNumber_FK = @p0 AND PackagingSettingID_FK = 1", number));
             Assert.Equal(4, Scalar("SELECT COUNT(*) FROM dbo.Packaging WHERE RequestNumber_FK = @p0", number));
             Assert.Equal(2, Scalar("SELECT COUNT(*) FROM dbo.Request_AnalysisMethod WHERE RequestNumber_FK = @p0", number));
+
+            DateTime sample = new DateTime(2026, 3, 2, 9, 30, 0);
+            Get<DateTimePicker>(form, "dateRequest").Value = sample;
+            Call(form, "btnSave_Click");
+            Assert.Equal(sample, Scalar("SELECT SampleReceived FROM dbo.Request WHERE RequestNumber = @p0", number));
         }
 
         [Fact]
