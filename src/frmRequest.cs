@@ -442,7 +442,7 @@ namespace AMS
             int requestor = request.Requestor;
             lstRequestors.RefreshData();
 
-            if (this._requestNumber != -1)
+            if (requestor != 0)
             {
                 lstRequestors.SelectedValue = requestor;
             }

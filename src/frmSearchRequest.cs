@@ -88,6 +88,7 @@ namespace AMS
             lstRequestors.SelectedIndex = -1;
             lstRequestors.SelectedIndex = -1;
             cboStatus.SelectedIndex = -1;
+            cboStatus.SelectedIndex = -1;
         }
 
         private void btnOpen_Click(object sender, EventArgs e)

@@ -37,8 +37,8 @@ namespace AMS.Business
         private bool isNew;
 
         /// <summary>
-        /// These are the IDs that Save writes. The public AnalysisMethods list is filled only by
-        /// LoadAnalysisMethodRequest, so adding or removing a method does not change it.
+        /// These are the IDs that Save writes. Add, Remove and Clear keep the public AnalysisMethods
+        /// list in step with them.
         /// </summary>
         private List<int> analysisMethods = new List<int>();
 
@@ -297,6 +297,7 @@ namespace AMS.Business
             if (!analysisMethods.Contains(analysisMethodID))
             {
                 analysisMethods.Add(analysisMethodID);
+                analysisMethodClass.Add(new AMS.UI.AnalysisMethodUIClass(analysisMethodID, null));
                 isDirty = true;
             }
         }
@@ -309,6 +310,7 @@ namespace AMS.Business
         {
             // Removing an ID that is not in the list still marks the request dirty.
             analysisMethods.Remove(analysisMethodID);
+            analysisMethodClass.RemoveAll(a => a.AnalysisMethodID == analysisMethodID);
             isDirty = true;
         }
 
@@ -321,6 +323,7 @@ namespace AMS.Business
             // links.
             analysisMethods = null;
             analysisMethods = new List<int>();
+            analysisMethodClass.Clear();
         }
 
         /// <summary>

@@ -112,6 +112,33 @@ namespace AMS.Tests
         }
 
         [Fact]
+        public void OpenRequestWindowsKeepRequestorAndMethodsWhenRefreshed()
+        {
+            int kept = NewMethod("Eiwit");
+            int unticked = NewMethod("Vet");
+            int made = SaveNewRequest("Linzen", 1002, kept);
+            frmRequest madeForm = Main.MdiChildren.OfType<frmRequest>().Last(f => !f.IsDisposed);
+            frmRequest loadedForm = Open<frmRequest>(FormTypes.Request, SaveNewRequest("Bonen", 1004, kept, unticked));
+            CheckedListBox loadedList = Get<CheckedListBox>(loadedForm, "chklstAvailableAnalysisMethods");
+            loadedList.SetItemChecked(loadedList.Items.Cast<AnalysisMethodUIClass>().ToList().FindIndex(m => m.AnalysisMethodID == unticked), false);
+            Call(loadedForm, "btnSave_Click");
+
+            Manager.RefreshData(Open<frmAnalysisMethods>(FormTypes.AnalysisMethod));
+            Call(madeForm, "btnSave_Click");
+            Call(loadedForm, "btnSave_Click");
+
+            Assert.Equal(1002, Get<RequestorListControl>(madeForm, "lstRequestors").SelectedValue);
+            Assert.Equal("1002", Scalar("SELECT RequestorID_FK FROM dbo.Request WHERE RequestNumber = @p0", made));
+            foreach (frmRequest form in new[] { madeForm, loadedForm })
+            {
+                int number = Get<RequestClass>(form, "request").RequestNumber;
+                Assert.Equal(new[] { kept }, Get<CheckedListBox>(form, "chklstAvailableAnalysisMethods").CheckedItems.Cast<AnalysisMethodUIClass>().Select(m => m.AnalysisMethodID));
+                Assert.Equal(kept, Scalar("SELECT AnalysisMethodID_FK FROM dbo.Request_AnalysisMethod WHERE RequestNumber_FK = @p0", number));
+                Assert.Equal(1, Scalar("SELECT COUNT(*) FROM dbo.Request_AnalysisMethod WHERE RequestNumber_FK = @p0", number));
+            }
+        }
+
+        [Fact]
         public void DeletedRequestLeavesNoRows()
         {
             int number = SaveNewRequest("Rogge", 1004, NewMethod("As"));
@@ -166,11 +193,12 @@ namespace AMS.Tests
             Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("Kaasmakerij Hollands Glorie", r.Cells["Aanvrager"].Value));
             Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => number.Equals(r.Cells["Nummer"].Value));
 
+            Scalar("UPDATE dbo.Request SET RequestStatus_FK = @p0 WHERE RequestNumber = @p1", (int)Enumerations.enuStatus.Bezig, number);
             Call(form, "btnClear_Click");
-            status.SelectedValue = (int)Enumerations.enuStatus.Klaar;
+            status.SelectedValue = (int)Enumerations.enuStatus.Bezig;
             Call(form, "btnSearch_Click");
-            Assert.Equal(0, grid.Rows.Count);
-            status.SelectedValue = (int)Enumerations.enuStatus.Nieuw;
+            Assert.Equal(number, Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["Nummer"].Value);
+            Call(form, "btnClear_Click");
             Call(form, "btnSearch_Click");
             Assert.Equal(Scalar("SELECT COUNT(*) FROM dbo.Request"), grid.Rows.Count);
 
