@@ -56,13 +56,14 @@ namespace AMS
             if (baseForm.IsSingleton)
             {
                 // A singleton is keyed by its Guid, so a form whose type reuses one Guid is opened
-                // only once; a second request brings the existing window forward and drops the new
-                // instance without showing it.
+                // only once; a second request brings the existing window forward and disposes the
+                // new instance without showing it.
                 if (singletonCollection.ContainsKey(baseForm.Guid))
                 {
                     BaseForm existingForm;
                     existingForm = (BaseForm)singletonCollection[baseForm.Guid];
                     existingForm.BringToFront();
+                    baseForm.Dispose();
                     baseForm = null;
                 }
                 else

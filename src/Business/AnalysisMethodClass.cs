@@ -182,15 +182,14 @@ namespace AMS.Business
         }
 
         /// <summary>
-        /// The ID argument is ignored; the row deleted is the one with the ID this object already
-        /// holds, from Load or Save.
+        /// The row deleted is the one with the given ID, whatever this object holds.
         /// </summary>
         public void Delete(int ID)
         {
             try
             {
                 var analysisMethod = (from a in Common.AnalyseMethod().AnalysisMethods
-                                where a.AnalysisMethodID == analysisMethodID
+                                where a.AnalysisMethodID == ID
                                 select a);
 
                 // Single throws if no row, or more than one row, matches the ID.

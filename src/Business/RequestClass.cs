@@ -12,8 +12,8 @@ namespace AMS.Business
     public class RequestClass
     {
         /// <summary>
-        /// A new request starts as Nieuw. AddRequest always stores status 1 and LoadRequest never
-        /// reads the status back.
+        /// A new request starts as Nieuw. AddRequest always stores status 1, and LoadRequest reads
+        /// the stored status back.
         /// </summary>
         private AMS.Enumerations.enuStatus status = AMS.Enumerations.enuStatus.Nieuw;
         private int requestNumber;
@@ -77,12 +77,14 @@ namespace AMS.Business
                 }
                 else
                 {
-                    // TryParse writes 0 into the field before returning false, so a rejected value
-                    // such as "abc" still wipes the stored count before the exception.
-                    if (!int.TryParse(value, out this.paper))
+                    // TryParse writes into a local, so a rejected value such as "abc" leaves the
+                    // stored count as it was.
+                    int amount;
+                    if (!int.TryParse(value, out amount))
                     {
                         throw new Exception("Geen geldige waarde voor papier.");
                     }
+                    this.paper = amount;
                 }
                 isDirty = true;
             }
@@ -101,10 +103,12 @@ namespace AMS.Business
                 }
                 else
                 {
-                    if (!int.TryParse(value, out this.glass))
+                    int amount;
+                    if (!int.TryParse(value, out amount))
                     {
                         throw new Exception("Geen geldige waarde voor glas.");
                     }
+                    this.glass = amount;
                 }
                 isDirty = true;
             }
@@ -123,10 +127,12 @@ namespace AMS.Business
                 }
                 else
                 {
-                    if (!int.TryParse(value, out this.linnen))
+                    int amount;
+                    if (!int.TryParse(value, out amount))
                     {
                         throw new Exception("Geen geldige waarde voor linnen.");
                     }
+                    this.linnen = amount;
                 }
                 isDirty = true;
             }
@@ -145,10 +151,12 @@ namespace AMS.Business
                 }
                 else
                 {
-                    if (!int.TryParse(value, out this.plastic))
+                    int amount;
+                    if (!int.TryParse(value, out amount))
                     {
                         throw new Exception("Geen geldige waarde voor plastic.");
                     }
+                    this.plastic = amount;
                 }
                 isDirty = true;
             }
@@ -319,11 +327,11 @@ namespace AMS.Business
         /// </summary>
         public void ClearAnalysisMethod()
         {
-            // This does not touch isDirty. Clearing the list alone does not make Save rewrite the
-            // links.
+            // Clearing marks the request dirty, so Save rewrites the links.
             analysisMethods = null;
             analysisMethods = new List<int>();
             analysisMethodClass.Clear();
+            isDirty = true;
         }
 
         /// <summary>
@@ -338,6 +346,10 @@ namespace AMS.Business
                 if (isNew)
                 {
                     AddRequest();
+                    // The row exists now: should a child insert below fail, a retry updates this row
+                    // and rewrites its children instead of inserting a second request.
+                    isNew = false;
+                    isDirty = true;
                 }
                 else if (isDirty)
                 {
@@ -358,7 +370,7 @@ namespace AMS.Business
                     AddPackageAmount(AMS.Enumerations.enuPackage.Plastic, plastic);
 
                     // Each link is inserted and submitted on its own. If one fails, the earlier
-                    // links stay in the database and the flags below are not reset.
+                    // links stay in the database and isDirty is not reset below.
                     for (int i = 0; i < analysisMethods.Count; i++)
                     {
                         AddAnalysisMethodToRequest(analysisMethods[i]);
@@ -585,9 +597,9 @@ namespace AMS.Business
                     AMS.LINQ.Common.Request_AnalysisMethod().Request_AnalysisMethods.DeleteOnSubmit(ar);
                 }
                 var q1 = AMS.LINQ.Common.Request().Requests.Where(r => r.RequestNumber == requestNumber);
-                // SingleOrDefault throws if more than one row has this number. If none matches, it
-                // passes null to DeleteOnSubmit.
-                AMS.LINQ.Common.Request().Requests.DeleteOnSubmit(q1.SingleOrDefault());
+                // The number is the key, so at most one row matches. If none matches, nothing is
+                // deleted.
+                AMS.LINQ.Common.Request().Requests.DeleteAllOnSubmit(q1);
                 var q2 = AMS.LINQ.Common.Packaging().Packagings.Where(p => p.RequestNumber_FK == requestNumber);
                 foreach (AMS.LINQ.Packaging p in q2)
                 {
@@ -626,6 +638,7 @@ namespace AMS.Business
                     // The requestor is stored as text and converted back. A non-numeric value
                     // throws here.
                     requestor = Convert.ToInt32(r.RequestorID_FK);
+                    status = (AMS.Enumerations.enuStatus)r.RequestStatus_FK;
                 }
             }
             catch (Exception)
@@ -684,10 +697,11 @@ namespace AMS.Business
             try
             {
                 var q = AMS.LINQ.Common.Request_AnalysisMethod().Request_AnalysisMethods.Where(ar => ar.RequestNumber_FK == requestNumber);
+                // Both lists are emptied first, so they hold the stored rows alone, however often
+                // Load runs.
+                ClearAnalysisMethod();
                 foreach (AMS.LINQ.Request_AnalysisMethod ar in q)
                 {
-                    // These rows are appended, not replaced. Calling Load twice on the same
-                    // instance doubles both lists.
                     analysisMethods.Add(ar.AnalysisMethodID_FK);
                     analysisMethodClass.Add(new AMS.UI.AnalysisMethodUIClass(ar.AnalysisMethodID_FK, null));
                 }

@@ -74,6 +74,14 @@ namespace AMS.Tests
             Assert.Equal("B", Scalar("SELECT AnalysisMethodScientificVersion FROM dbo.AnalysisMethod WHERE AnalysisMethodID = @p0", method.AnalysisMethodID));
             Assert.Equal(true, Scalar("SELECT Active FROM dbo.AnalysisMethod WHERE AnalysisMethodID = @p0", method.AnalysisMethodID));
 
+            AnalysisMethodClass other = new AnalysisMethodClass();
+            other.AnalysisMethodName = "Zout";
+            other.AnalysisMethodVersion = "A";
+            other.Save();
+            loaded.Delete(other.AnalysisMethodID);
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM dbo.AnalysisMethod WHERE AnalysisMethodID = @p0", other.AnalysisMethodID));
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM dbo.AnalysisMethod WHERE AnalysisMethodID = @p0", method.AnalysisMethodID));
+
             loaded.Delete(loaded.AnalysisMethodID);
             Assert.Equal(0, Scalar("SELECT COUNT(*) FROM dbo.AnalysisMethod WHERE AnalysisMethodID = @p0", method.AnalysisMethodID));
         }
