@@ -49,7 +49,7 @@ namespace AMS.Business
                 if (isDirty)
                 {
                     var result = Common.AnalyseMethodGroup().AnalysisMethodGroups
-                                                  .Where(dirty => dirty.AnalysisMethodGroupID == analysisMethodGroupID);
+                                                  .Where(g => g.AnalysisMethodGroupID == analysisMethodGroupID);
                     result.SingleOrDefault().AnalysisMethodGroupName = analysisMethodGroup;
 
                     Common.AnalyseMethodGroup().SubmitChanges();
@@ -64,14 +64,14 @@ namespace AMS.Business
         public bool Delete()
         {
             var result = Common.AnalyseMethod().AnalysisMethods
-                         .Where(cbd => cbd.AnalysisMethodGroupID_FK == analysisMethodGroupID);
+                         .Where(m => m.AnalysisMethodGroupID_FK == analysisMethodGroupID);
             // A group that any analysis method still references is never deleted; false is
             // returned and nothing changes.
             if (result.Count() > 0) { return false; }
             else
             {
                 var result2 = Common.AnalyseMethodGroup().AnalysisMethodGroups
-                              .Where(tbd => tbd.AnalysisMethodGroupID == analysisMethodGroupID);
+                              .Where(g => g.AnalysisMethodGroupID == analysisMethodGroupID);
 
                 Common.AnalyseMethodGroup().AnalysisMethodGroups.DeleteOnSubmit(result2.SingleOrDefault());
                 Common.AnalyseMethodGroup().SubmitChanges();
@@ -86,7 +86,7 @@ namespace AMS.Business
         public void Load(int Id)
         {
             var result = Common.AnalyseMethodGroup().AnalysisMethodGroups
-                        .Where(load => load.AnalysisMethodGroupID == Id);
+                        .Where(g => g.AnalysisMethodGroupID == Id);
             // The ID is kept before the lookup; with no matching row, reading the name throws.
             analysisMethodGroupID = Id;
             analysisMethodGroup = result.SingleOrDefault().AnalysisMethodGroupName;
