@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Windows.Forms;
 using AMS.Database;
 using AMS.UI;
@@ -23,10 +22,6 @@ namespace AMS
 
         #region local variables
 
-        /// <summary>
-        /// Assigned nowhere in the code shown; the combo box binds to requestorList instead.
-        /// </summary>
-        private DataTable requestors = null;
         private List<RequestorClass> requestorList = null;
         /// <summary>
         /// -1 means no requestor is selected, matching the combo box's own "no selection" index.
@@ -64,11 +59,11 @@ namespace AMS
                 // -1 before then throws.
                 if (value != -1)
                 {
-                    foreach (RequestorClass R in requestorList)
+                    foreach (RequestorClass requestor in requestorList)
                     {
-                        if (Convert.ToInt32(R.RequestorID) == value)
+                        if (Convert.ToInt32(requestor.RequestorID) == value)
                         {
-                            this.cboRequestors.SelectedValue = R.RequestorID;
+                            this.cboRequestors.SelectedValue = requestor.RequestorID;
                             break;
                         }
                     }
@@ -129,17 +124,17 @@ namespace AMS
         {
             if (cboRequestors.SelectedIndex != -1)
             {
-                RequestorClass R = (RequestorClass)requestorList[this.cboRequestors.SelectedIndex];
+                RequestorClass requestor = requestorList[this.cboRequestors.SelectedIndex];
 
-                selectedValue = Convert.ToInt32(R.RequestorID);
-                selectedName = R.RequestorName;
-                requestorDetails = R.Details;
+                selectedValue = Convert.ToInt32(requestor.RequestorID);
+                selectedName = requestor.RequestorName;
+                requestorDetails = requestor.Details;
 
-                RequestorArgs R1 = new RequestorArgs(selectedValue, selectedName, this.cboRequestors.SelectedIndex);
+                RequestorArgs requestorArgs = new RequestorArgs(selectedValue, selectedName, this.cboRequestors.SelectedIndex);
 
                 if (RequestorSelectionChanged != null)
                 {
-                    RequestorSelectionChanged(this, R1);
+                    RequestorSelectionChanged(this, requestorArgs);
                 }
 
                 // Shown only after listeners have run, so a handler that throws leaves the tooltip
