@@ -42,10 +42,10 @@ namespace AMS.Business
         /// </summary>
         private List<int> analysisMethods = new List<int>();
 
-        private List<AMS.UI.AnalysisMethodUIClass> analysisMethodClass = new List<AMS.UI.AnalysisMethodUIClass>();
+        private List<AMS.UI.AnalysisMethodUIClass> analysisMethodUIClasses = new List<AMS.UI.AnalysisMethodUIClass>();
         public List<AMS.UI.AnalysisMethodUIClass> AnalysisMethods
         {
-            get { return analysisMethodClass; }
+            get { return analysisMethodUIClasses; }
         }
 
         /// <summary>
@@ -305,7 +305,7 @@ namespace AMS.Business
             if (!analysisMethods.Contains(analysisMethodID))
             {
                 analysisMethods.Add(analysisMethodID);
-                analysisMethodClass.Add(new AMS.UI.AnalysisMethodUIClass(analysisMethodID, null));
+                analysisMethodUIClasses.Add(new AMS.UI.AnalysisMethodUIClass(analysisMethodID, null));
                 isDirty = true;
             }
         }
@@ -318,7 +318,7 @@ namespace AMS.Business
         {
             // Removing an ID that is not in the list still marks the request dirty.
             analysisMethods.Remove(analysisMethodID);
-            analysisMethodClass.RemoveAll(a => a.AnalysisMethodID == analysisMethodID);
+            analysisMethodUIClasses.RemoveAll(a => a.AnalysisMethodID == analysisMethodID);
             isDirty = true;
         }
 
@@ -328,9 +328,8 @@ namespace AMS.Business
         public void ClearAnalysisMethod()
         {
             // Clearing marks the request dirty, so Save rewrites the links.
-            analysisMethods = null;
             analysisMethods = new List<int>();
-            analysisMethodClass.Clear();
+            analysisMethodUIClasses.Clear();
             isDirty = true;
         }
 
@@ -703,7 +702,7 @@ namespace AMS.Business
                 foreach (AMS.LINQ.Request_AnalysisMethod ar in q)
                 {
                     analysisMethods.Add(ar.AnalysisMethodID_FK);
-                    analysisMethodClass.Add(new AMS.UI.AnalysisMethodUIClass(ar.AnalysisMethodID_FK, null));
+                    analysisMethodUIClasses.Add(new AMS.UI.AnalysisMethodUIClass(ar.AnalysisMethodID_FK, null));
                 }
             }
             catch (Exception)
