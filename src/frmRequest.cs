@@ -561,16 +561,15 @@ namespace AMS
         {
             if (e.Index != -1)
             {
-                AnalysisMethodUIClass anal = (AnalysisMethodUIClass)chklstAvailableAnalysisMethods.Items[e.Index];
-                int analMethodID = anal.AnalysisMethodID;
+                AnalysisMethodUIClass analysisMethod = (AnalysisMethodUIClass)chklstAvailableAnalysisMethods.Items[e.Index];
 
                 if (e.NewValue == CheckState.Checked)
                 {
-                    request.AddAnalysisMethod(analMethodID);
+                    request.AddAnalysisMethod(analysisMethod.AnalysisMethodID);
                 }
                 else
                 {
-                    request.RemoveAnalysisMethod(analMethodID);
+                    request.RemoveAnalysisMethod(analysisMethod.AnalysisMethodID);
                 }
 
                 SetFormText();
@@ -651,11 +650,8 @@ namespace AMS
             txtReference.Text = request.References;
             txtWeight.Text = request.Weight;
             txtSeals.Text = request.Seals;
-            // A loaded request must have both receipt dates set, because the casts throw on a
-            // missing value. The constructor's catch then reports the error and the form stays
-            // partly filled.
-            dateInstructions.Value = (DateTime)request.InstructionsReceived;
-            dateRequest.Value = (DateTime)request.SampleReceived;
+            dateInstructions.Value = request.InstructionsReceived;
+            dateRequest.Value = request.SampleReceived;
             lstRequestors.SelectedValue = request.Requestor;
             SetSelectedAnalysisMethods();
         }
@@ -664,13 +660,13 @@ namespace AMS
         {
             this.chklstAvailableAnalysisMethods.ClearSelected();
             ListBox.ObjectCollection items = chklstAvailableAnalysisMethods.Items;
-            List<AnalysisMethodUIClass> analMethods = request.AnalysisMethods;
+            List<AnalysisMethodUIClass> analysisMethods = request.AnalysisMethods;
 
             // Every stored method is compared with every list item, so each match gets checked
             // even if the list order differs from the stored order.
-            for (int j = 0; j < analMethods.Count; j++)
+            for (int j = 0; j < analysisMethods.Count; j++)
             {
-                AnalysisMethodUIClass currentAnalysisMethod = analMethods[j];
+                AnalysisMethodUIClass currentAnalysisMethod = analysisMethods[j];
 
                 for (int i = 0; i < items.Count; i++)
                 {
