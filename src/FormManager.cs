@@ -60,9 +60,7 @@ namespace AMS
                 // new instance without showing it.
                 if (singletonCollection.ContainsKey(baseForm.Guid))
                 {
-                    BaseForm existingForm;
-                    existingForm = (BaseForm)singletonCollection[baseForm.Guid];
-                    existingForm.BringToFront();
+                    singletonCollection[baseForm.Guid].BringToFront();
                     baseForm.Dispose();
                     baseForm = null;
                 }
