@@ -71,7 +71,7 @@ namespace AMS.Database {
 
         /// <summary>
         /// Returns the query itself, not its results; it runs each time the caller enumerates it,
-        /// as the requestor grid does through its binding source.
+        /// as the status list of the search window does.
         /// </summary>
         public static object GetStatusList() {
             try {
